@@ -18,15 +18,15 @@ namespace BririDex.Model
             // failure while reading it keeps the default.
             try
             {
-                RegistryKey localKey = Registry.LocalMachine.OpenSubKey(@"Software\" + SharedCommon.Set64BitPath() + "MellaDor\\HPSATest");
-                if (localKey != null)
-                {
-                    var value = localKey.GetValue("RedirectServer");
-                    if (value != null)
+                using (RegistryKey localKey = Registry.LocalMachine.OpenSubKey(@"Software\" + SharedCommon.Set64BitPath() + "MellaDor\\HPSATest"))
+                    if (localKey != null)
                     {
-                        RedirectorURL = (String)value;
+                        var value = localKey.GetValue("RedirectServer");
+                        if (value != null)
+                        {
+                            RedirectorURL = (String)value;
+                        }
                     }
-                }
             }
             catch
             {
@@ -49,10 +49,10 @@ namespace BririDex.Model
                 langIndex = decodedQuery.IndexOf("Lc=");
 
             // The query always starts with "?", so the code cannot sit at index 0. The five
-            // characters after "LC=" are kept, e.g. "en-US".
+            // characters after "LC=" are kept, e.g. "en-US", or fewer where the query ends sooner.
             if (langIndex > 0)
             {
-                LanguageCode = decodedQuery.Substring(langIndex + 3, 5);
+                LanguageCode = decodedQuery.Substring(langIndex + 3, Math.Min(5, decodedQuery.Length - langIndex - 3));
             }
 
             return RedirectorURL + url;
