@@ -13,7 +13,7 @@ namespace BririDex
             DebugLog.Init("GARBENO", false, false);
             if (DebugLog.IsDebug)
             {
-                DebugLog.LogDebugMessage("============Begin " + System.Windows.Forms.Application.ProductName + " v" + System.Windows.Forms.Application.ProductVersion.ToString()+ "============");
+                DebugLog.LogDebugMessage("============Begin " + System.Windows.Forms.Application.ProductName + " v" + System.Windows.Forms.Application.ProductVersion + "============");
                 DebugLog.LogDebugMessage(Environment.CommandLine);
             }
 
@@ -30,7 +30,7 @@ namespace BririDex
             string[] args = Environment.GetCommandLineArgs();
             // Exactly one argument, the survey query, is accepted. None or several end the app
             // silently.
-            if (args.Length < 2 || args.Length > 2)
+            if (args.Length != 2)
             {
                 Environment.Exit(0);
                 return;
