@@ -52,8 +52,7 @@ namespace BririDex.Model
                     return;
 
                 Process p = new Process();
-                ProcessStartInfo psi = new ProcessStartInfo { FileName = launcherFilePath, WindowStyle = ProcessWindowStyle.Hidden, CreateNoWindow = true, Arguments = context };
-                p.StartInfo = psi;
+                p.StartInfo = new ProcessStartInfo { FileName = launcherFilePath, WindowStyle = ProcessWindowStyle.Hidden, CreateNoWindow = true, Arguments = context };
                 p.Start();
             }
             catch
